@@ -1017,7 +1017,7 @@ namespace NightStand
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.Black;
-            this.ClientSize = new System.Drawing.Size(846, 395);
+            this.ClientSize = new System.Drawing.Size(240, 320);
             this.Controls.Add(this.menuSetupAlarm);
             this.Controls.Add(this.menuPanel);
             this.Controls.Add(this.menuTurnOff);
@@ -1333,7 +1333,7 @@ namespace NightStand
 
         private void LoadSettings()
         {
-            appPath = new System.IO.FileInfo(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).DirectoryName + @"\NightStandLauncher.exe";
+            appPath = new System.IO.FileInfo(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath).DirectoryName + @"\NightStandLauncher.exe";
 
             #region AC Setting
             switchAC = Settings.GetSetting("StartOnAC", false);
@@ -2239,7 +2239,7 @@ namespace NightStand
         {
             string linkPath = GetApplicationLinkPath();
 
-            string targetPath = new System.IO.FileInfo(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).DirectoryName + @"\NightStandLauncher.exe";
+            string targetPath = new System.IO.FileInfo(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath).DirectoryName + @"\NightStandLauncher.exe";
             string applicationPathListString = string.Format("\"{0}\"", targetPath);
 
             SystemCalls.SHCreateShortcut(linkPath, applicationPathListString);
@@ -2336,6 +2336,7 @@ namespace NightStand
             else
             {
                 sent.Background = getImage("sPOff.jpg");
+                lastPlay = "";
                 if (mPlayer != null) mPlayer.Stop();
             }
         }

@@ -13,7 +13,7 @@ namespace NightStand
 	class Settings
 	{
 		static XmlDocument xmlDocument = new XmlDocument();
-		static string appPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+		static string appPath = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 		static string documentPath = appPath + @"\settings.xml";
 
 		static private void LoadXML()
