@@ -11,6 +11,6 @@ if [ -z "$DISPLAY" ]; then
     while [ ! -e /tmp/.X11-unix/X$n ]; do sleep 0.1; done
     matchbox-window-manager -use_titlebar no >/dev/null 2>&1 &
     wm=$!
-    trap 'kill $wm $xvfb 2>/dev/null' EXIT
+    trap 'kill $wm; wait $wm; kill $xvfb; wait $xvfb' EXIT
 fi
 "$@"
