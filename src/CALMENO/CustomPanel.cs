@@ -3,7 +3,7 @@
  * text on Windows CE only, then an optional white border. The background can be made transparent
  * by its top-left pixel. Each property setter invalidates the panel so the next OnPaint shows the
  * change, and setting Background rescales the bitmap first. The rotated font is built on the first
- * paint that needs it and then kept in rotatedFont.
+ * paint that needs it and then kept in rotatedFont until TextFont or RotationAngle changes.
  */
 using System;
 using System.Windows.Forms;
@@ -76,6 +76,7 @@ namespace CALMENO
 			set
 			{
 				m_Font = value;
+				if (rotatedFont != null) { rotatedFont.Dispose(); rotatedFont = null; }
 				Invalidate();
 			}
 		}
@@ -96,6 +97,7 @@ namespace CALMENO
 			set
 			{
 				m_RotationAngle = value;
+				if (rotatedFont != null) { rotatedFont.Dispose(); rotatedFont = null; }
 				Invalidate();
 			}
 		}
@@ -135,6 +137,7 @@ namespace CALMENO
 				Background = null;
 
 				Background = new Bitmap(resized);
+				resized.Dispose();
 			}
 		}
 
@@ -165,16 +168,21 @@ namespace CALMENO
 				// The measured width and height are swapped to match text turned a quarter turn.
 				// For a 240x320 panel and text measuring 100x20, x = (240-20)/2 = 110 and y =
 				// 320-(320-100)/2 = 210.
+				StringFormat format = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
 				e.Graphics.DrawString(m_StringToDraw, rotatedFont, sb, ((Width - textSize.Height) / 2),
 																									Height - ((Height - textSize.Width) / 2),
-																									new StringFormat(StringFormatFlags.NoWrap |
-																									StringFormatFlags.NoClip));
+																									format);
+				format.Dispose();
+				sb.Dispose();
 			}
 
 			if (DrawBorder)
 			{
-				e.Graphics.DrawRectangle(new Pen(Color.White, 5), ClientRectangle);
+				using (Pen borderPen = new Pen(Color.White, 5))
+					e.Graphics.DrawRectangle(borderPen, ClientRectangle);
 			}
+
+			picAttr.Dispose();
 		}
 
 		private Font CreateRotatedFont(string fontname)

@@ -58,7 +58,7 @@ namespace NightStand
 
 		/// <summary>
 		/// Packs the four corners in argument order into one array and hands it to the array
-		/// overload.
+		/// overload, which reads three floats per vertex from its twelve.
 		/// </summary>
 		public static void Rectangle(float x1, float y1, float z1, 
 									 float x2, float y2, float z2, 
@@ -142,7 +142,7 @@ namespace NightStand
 			// it the collector may move them and the pointers passed to OpenGL would be stale.
 			fixed (float* ptexture =textureCoords,psquare = square)
 			{
-				gl.VertexPointer(2, (uint)All.FLOAT, 0, (IntPtr)psquare);
+				gl.VertexPointer(square.Length / 4, (uint)All.FLOAT, 0, (IntPtr)psquare);
 				gl.TexCoordPointer(2, (uint)All.FLOAT, 0, (IntPtr)ptexture);
 				gl.DrawArrays((uint)All.TRIANGLE_STRIP, 0, 4);
 			}
@@ -182,8 +182,8 @@ namespace NightStand
 		}
 
 		/// <summary>
-		/// Builds a view transform from a normalized forward vector, side = forward x up and a
-		/// recomputed up = side x forward, then multiplies it onto the current matrix and
+		/// Builds a view transform from a normalized forward vector, side = forward x up normalized
+		/// and a recomputed up = side x forward, then multiplies it onto the current matrix and
 		/// translates by -eye.
 		/// </summary>
 		unsafe public static void GluLookAt(float eyeX, float eyeY, float eyeZ,	
@@ -216,6 +216,13 @@ namespace NightStand
 			}
 
 			CrossProd(forward[0],forward[1],forward[2],upX,upY,upZ,side);	
+			float tmp3 = (float)Math.Sqrt(side[0]*side[0] + side[1]*side[1] + side[2]*side[2]);
+			if (tmp3 != 0)
+			{
+				side[0] = side[0]/ tmp3;
+				side[1] = side[1]/ tmp3;
+				side[2] = side[2]/ tmp3;
+			}
 			CrossProd(side[0],side[1],side[2],forward[0],forward[1],forward[2],up);
 	
 			// OpenGL reads this column-major, so each literal row is one column and the rotation's
@@ -261,14 +268,14 @@ namespace NightStand
 		}
 
 		/// <summary>
-		/// a, b and c are the absolute values of the components of (p2-p1) x (p3-p1), and d makes
+		/// a, b and c are the components of (p2-p1) x (p3-p1), and d makes
 		/// p1 satisfy ax+by+cz+d=0. For p1=(0,0,0), p2=(1,0,0) and p3=(0,1,0) it returns (0,0,1,0).
 		/// </summary>
 		public static float[] calculatePlane(float[]  p1, float[]  p2, float[]  p3){
 			float[] q = new float[4];
-			q[0]= (float)Math.Abs((p2[1] - p1[1])*(p3[2] - p1[2]) - (p2[2] - p1[2])*(p3[1] - p1[1]));
-			q[1]= (float)Math.Abs((p2[2] - p1[2])*(p3[0] - p1[0]) - (p2[0] - p1[0])*(p3[2] - p1[2]));
-			q[2]= (float)Math.Abs((p2[0] - p1[0])*(p3[1] - p1[1]) - (p2[1] - p1[1])*(p3[0] - p1[0]));
+			q[0]= (p2[1] - p1[1])*(p3[2] - p1[2]) - (p2[2] - p1[2])*(p3[1] - p1[1]);
+			q[1]= (p2[2] - p1[2])*(p3[0] - p1[0]) - (p2[0] - p1[0])*(p3[2] - p1[2]);
+			q[2]= (p2[0] - p1[0])*(p3[1] - p1[1]) - (p2[1] - p1[1])*(p3[0] - p1[0]);
 			q[3]= -(q[0]*p1[0]+q[1]*p1[1]+q[2]*p1[2]);
 			return q;
 		}	

@@ -1255,14 +1255,16 @@ namespace NightStand
 
             ResetPreviewSound();
 
-            int dpi = (int)CreateGraphics().DpiY;
-            if (Screen.PrimaryScreen.Bounds.Width == 480 && Screen.PrimaryScreen.Bounds.Height == 800 && CreateGraphics().DpiY == 96)
+            Graphics dpiGraphics = CreateGraphics();
+            int dpi = (int)dpiGraphics.DpiY;
+            if (Screen.PrimaryScreen.Bounds.Width == 480 && Screen.PrimaryScreen.Bounds.Height == 800 && dpiGraphics.DpiY == 96)
             {
                 foreach (Control item in this.Controls)
                 {
                     item.Scale(new SizeF(1.5f, 1.5f));
                 }
             }
+            dpiGraphics.Dispose();
 
             #region Calculations
 
@@ -1876,6 +1878,7 @@ namespace NightStand
                 if (mPlayer != null)
                 {
                     mPlayer.Stop();
+                    mPlayer.Stream.Dispose();
                     mPlayer.Dispose();
                     
                 }
@@ -1921,7 +1924,8 @@ namespace NightStand
             MinuteDigitOne.Background = getImage(Minute.ToString().PadLeft(2, '0').Substring(0, 1) + ".png");
             MinuteDigitTwo.Background = getImage(Minute.ToString().PadLeft(2, '0').Substring(1) + ".png");
 
-            if (elapsedTime % 1000 == 0)
+            elapsedTime += timeChangeTimer.Interval;
+            if (elapsedTime % 1000 < timeChangeTimer.Interval)
             {
                 timeChangeTimer.Interval -= 50;
             }
@@ -2324,13 +2328,13 @@ namespace NightStand
             ResetPreviewSound();
             CALMENO.CustomPanel sent = (CALMENO.CustomPanel)sender;
             CALMENO.CustomPanel cP = (CALMENO.CustomPanel)sent.Parent;
-            soundToPlay = cP.Name.Substring(1);
-            if (lastPlay != soundToPlay)
+            string previewSound = cP.Name.Substring(1);
+            if (lastPlay != previewSound)
             {
                 sent.Background = getImage("sPOn.jpg");
-                lastPlay = soundToPlay;
-                if (mPlayer != null) mPlayer.Stop();
-                mPlayer = new System.Media.SoundPlayer(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("NightStand.Sounds.{0}.wav", soundToPlay)));
+                lastPlay = previewSound;
+                if (mPlayer != null) { mPlayer.Stop(); mPlayer.Stream.Dispose(); mPlayer.Dispose(); }
+                mPlayer = new System.Media.SoundPlayer(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(string.Format("NightStand.Sounds.{0}.wav", previewSound)));
                 mPlayer.PlayLooping();
             }
             else

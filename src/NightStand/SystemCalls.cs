@@ -12,13 +12,14 @@ namespace NightStand
         public const byte VK_APP6 = 0xC6;
         public const byte VK_F22 = 0x85;
         public const byte VK_F16 = 0x7F;
-        public const byte VK_OFF = 0x7F;
+        public const byte VK_OFF = 0xDF;
         #region Properties
         private const int SW_HIDE = 0;
         private const int SW_SHOW = 5;
         private const int SW_MINIMIZED = 6;
         private const int SW_MAXIMIZED = 3;
         private const uint GW_CHILD = 5;
+        private const int NLED_SETTINGS_INFO_ID = 2;
         protected const uint SHFS_SHOWTASKBAR = 0x0001;
         protected const uint SHFS_HIDETASKBAR = 0x0002;
         protected const uint SHFS_SHOWSIPBUTTON = 0x0004;
@@ -137,7 +138,7 @@ namespace NightStand
             info.LedNum = 1;
             info.OffOnBlink = (state) ? 1 : 0;
 
-            NLedSetDevice(1, ref info);
+            NLedSetDevice(NLED_SETTINGS_INFO_ID, ref info);
         }
 
         public static void StopVibrate()
@@ -249,9 +250,9 @@ namespace NightStand
             SystemTime systemTime = new SystemTime();
 
             FileTimeToLocalFileTime(ref fileTime, ref localFileTime);
-            FileTimeToSystemTime(ref localFileTime, systemTime);
+            FileTimeToSystemTime(ref localFileTime, ref systemTime);
 
-            CeRunAppAtTime(applicationEvent, systemTime);
+            CeRunAppAtTime(applicationEvent, ref systemTime);
         }
 
         public static void UnscheduleApplicationLaunch(string applicationOrToken)
@@ -448,7 +449,7 @@ namespace NightStand
         }
 
         [DllImport("CoreDLL", EntryPoint = "CeRunAppAtTime")]
-        public static extern int CeRunAppAtTime(string application, SystemTime startTime);
+        public static extern int CeRunAppAtTime(string application, ref SystemTime startTime);
 
         [DllImport("CoreDLL", EntryPoint = "CeRunAppAtEvent")]
         public static extern int CeRunAppAtEvent(string application, int EventID);
@@ -456,7 +457,7 @@ namespace NightStand
         #region SystemTime externs
 
         [DllImport("CoreDLL", EntryPoint = "FileTimeToSystemTime")]
-        public static extern int FileTimeToSystemTime(ref long lpFileTime, SystemTime lpSystemTime);
+        public static extern int FileTimeToSystemTime(ref long lpFileTime, ref SystemTime lpSystemTime);
 
         [DllImport("CoreDLL", EntryPoint = "FileTimeToLocalFileTime")]
         public static extern int FileTimeToLocalFileTime(ref long lpFileTime, ref long lpLocalFileTime);

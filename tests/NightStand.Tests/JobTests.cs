@@ -157,6 +157,7 @@ namespace NightStand.Tests
             Tap(form, "btnDownMinute");
             Tap(form, "SwitchAMPM");
             Tap(form, "aDog");
+            Tap(form, "aBirdsPlay");
             Tap(form, "btnBackAlarm");
             DateTime expected = DateTime.Today.AddHours(13).AddMinutes(59);
             if (expected < DateTime.Now) expected = expected.AddDays(1);

@@ -1,5 +1,5 @@
 // The rules the jobs rest on: settings parsing and paths, the alarm time, the setup panel's hour and
-// minute buttons and sound preview, the colour slider, the texture's alpha and Draw's math.
+// minute buttons and sound preview, the colour slider, the texture's alpha, Draw's quads and math.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -86,11 +86,11 @@ namespace NightStand.Tests
             GameForm form = Start();
             Control up = Part(form, "btnUpHour");
             Press(up);
-            Assert.True(PumpUntil(() => Get<int>(form, "Hour") == 4, 3000));
+            Assert.True(PumpUntil(() => Get<int>(form, "Hour") == 5, 3000));
             Assert.True(Get<Timer>(form, "timeChangeTimer").Interval < 300);
             Release(up);
             PumpUntil(() => false, 500);
-            Assert.Equal(4, Get<int>(form, "Hour"));
+            Assert.Equal(5, Get<int>(form, "Hour"));
         }
 
         [Fact]
@@ -158,12 +158,30 @@ namespace NightStand.Tests
             Draw.Rectangle(new float[] { 0, 100, 200, 100, 0, 0, 200, 0 }, texture, Draw.TexCoords);
             Assert.Equal(Color.FromArgb(255, 255, 255), Pixel(50, 50));
             Assert.Equal(Color.FromArgb(0, 0, 0), Pixel(150, 50));
+
+            // The same image on four xyz corners.
+            gl.Clear(gl.GL_COLOR_BUFFER_BIT | gl.GL_DEPTH_BUFFER_BIT);
+            Draw.Rectangle(0, 300, 0, 200, 300, 0, 0, 0, 0, 200, 0, 0, texture, Draw.TexCoords);
+            Assert.Equal(Color.FromArgb(255, 255, 255), Pixel(50, 280));
+        }
+
+        [Fact]
+        public void LookAt_KeepsTheSceneItsSizeWhenUpIsTilted()
+        {
+            GameForm form = Start();
+            gl.Clear(gl.GL_COLOR_BUFFER_BIT | gl.GL_DEPTH_BUFFER_BIT);
+            Call(form, "SetupView", -10f, 10f);
+            Draw.GluLookAt(0, 0, 1, 0, 0, 0, 0, 1, 1);
+            gl.Color4f(1, 1, 1, 1);
+            Draw.ColorRectangle(new float[] { 0, 200, 200, 200, 0, 0, 200, 0 });
+            Assert.Equal(Color.FromArgb(255, 255, 255), Pixel(170, 170));
         }
 
         [Fact]
         public void PlaneShadowMatrixAndNormal()
         {
             Assert.Equal(new float[] { 0, 0, 1, 0 }, Draw.CalculatePlane(new float[] { 0, 0, 0, 1, 0, 0, 0, 1, 0 }));
+            Assert.Equal(new float[] { -1, 0, 1, -1 }, Draw.CalculatePlane(new float[] { 0, 0, 1, 1, 0, 2, 0, 1, 1 }));
 
             // A light at (0,10,0) throws the point (1,5,0) onto the plane y = 0 at (2,0,0).
             float[] m = Draw.ShadowMatrix(new float[] { 0, 1, 0, 0 }, new float[] { 0, 10, 0, 1 });
