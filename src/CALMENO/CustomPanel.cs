@@ -118,7 +118,7 @@ namespace CALMENO
 			// panel gives a ratio of 0.5 and becomes 240x320.
 			if (Background.Width != Width)
 			{
-				double ratio = (double)Width / (double)Background.Width;
+				double ratio = (double)Width / Background.Width;
 
 				Bitmap resized = new Bitmap((int)(Background.Width * ratio), (int)(Background.Height * ratio));
 

@@ -1256,7 +1256,6 @@ namespace NightStand
             ResetPreviewSound();
 
             Graphics dpiGraphics = CreateGraphics();
-            int dpi = (int)dpiGraphics.DpiY;
             if (Screen.PrimaryScreen.Bounds.Width == 480 && Screen.PrimaryScreen.Bounds.Height == 800 && dpiGraphics.DpiY == 96)
             {
                 foreach (Control item in this.Controls)
@@ -1318,7 +1317,7 @@ namespace NightStand
 
             #endregion
 
-            SystemCalls.SendKey(252);
+            SystemCalls.SendKey(SystemCalls.VK_NONAME);
             menuTurnOff.TextFont = new Font("Arial", 40, FontStyle.Regular);
             menuTurnOff.RotationAngle = 90;
 
@@ -1366,9 +1365,9 @@ namespace NightStand
             #endregion
 
             #region Color Settings
-            colorRed.Value = (int)Settings.GetSetting("Red", 255);
-            colorGreen.Value = (int)Settings.GetSetting("Green", 255);
-            colorBlue.Value = (int)Settings.GetSetting("Blue", 255);
+            colorRed.Value = Settings.GetSetting("Red", 255);
+            colorGreen.Value = Settings.GetSetting("Green", 255);
+            colorBlue.Value = Settings.GetSetting("Blue", 255);
             panelColor.BackColor = Color.FromArgb(colorRed.Value, colorGreen.Value, colorBlue.Value);
             colorR = colorRed.Value / 255.0f;
             colorG = colorGreen.Value / 255.0f;
@@ -1577,14 +1576,14 @@ namespace NightStand
         /// </summary>
         private void SetupViewWithZoom()
         {
-            OpenGLES.gl.Enable((int)OpenGLES.gl.GL_DEPTH_TEST);
+            OpenGLES.gl.Enable(OpenGLES.gl.GL_DEPTH_TEST);
 
             OpenGLES.gl.MatrixMode(OpenGLES.gl.GL_PROJECTION);
             OpenGLES.gl.LoadIdentity();
 
             float draw2D = 0.1f * (float)Math.Tan(DEGREES_TO_RADIANS(60) / 2);
             Rectangle scr = Screen.PrimaryScreen.Bounds;
-            OpenGLES.gl.Frustumf(-draw2D, draw2D, -draw2D / ((float)scr.Size.Width / (float)scr.Size.Height), draw2D / ((float)scr.Size.Width / (float)scr.Size.Height), 0.1f, 1000f);
+            OpenGLES.gl.Frustumf(-draw2D, draw2D, -draw2D / ((float)scr.Size.Width / scr.Size.Height), draw2D / ((float)scr.Size.Width / scr.Size.Height), 0.1f, 1000f);
 
             OpenGLES.gl.MatrixMode(OpenGLES.gl.GL_MODELVIEW);
             OpenGLES.gl.LoadIdentity();
@@ -1601,7 +1600,7 @@ namespace NightStand
 
         private void SetupViewForText(float zNear, float zFar)
         {
-            OpenGLES.gl.Disable((int)OpenGLES.gl.GL_TEXTURE_2D);
+            OpenGLES.gl.Disable(OpenGLES.gl.GL_TEXTURE_2D);
 
             OpenGLES.gl.MatrixMode(OpenGLES.gl.GL_PROJECTION);
             OpenGLES.gl.LoadIdentity();
@@ -1622,7 +1621,7 @@ namespace NightStand
 
             SetupView(-10, 10);
             OpenGLES.gl.Translatef(0, 0, 0);
-            OpenGLES.gl.Enable((int)OpenGLES.gl.GL_BLEND);
+            OpenGLES.gl.Enable(OpenGLES.gl.GL_BLEND);
             OpenGLES.gl.Color4f(0, 0, 0, 1);
 
             if (is12Hour) time = DateTime.Now.ToString("hhmm");
