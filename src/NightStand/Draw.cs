@@ -196,32 +196,32 @@ namespace NightStand
 			forward[1] = lookAtY - eyeY;	
 			forward[2] = lookAtZ - eyeZ;
 	
-			float tmp1 = (float)Math.Sqrt(forward[0]*forward[0] + forward[1]*forward[1] + forward[2]*forward[2]);
-			float tmp2 = (float)Math.Sqrt(upX*upX + upY*upY + upZ*upZ);
+			float forwardLength = (float)Math.Sqrt(forward[0]*forward[0] + forward[1]*forward[1] + forward[2]*forward[2]);
+			float upLength = (float)Math.Sqrt(upX*upX + upY*upY + upZ*upZ);
 
 			// A zero-length forward or up vector is left as is rather than divided by zero; an eye
 			// equal to lookAt leaves forward all zeros.
-			if (tmp1 != 0)
+			if (forwardLength != 0)
 			{
-				forward[0] = forward[0]/ tmp1;	
-				forward[1] = forward[1]/ tmp1;
-				forward[2] = forward[2]/ tmp1;	
+				forward[0] = forward[0]/ forwardLength;	
+				forward[1] = forward[1]/ forwardLength;
+				forward[2] = forward[2]/ forwardLength;	
 			}
 
-			if (tmp2 != 0)
+			if (upLength != 0)
 			{
-				upX /= tmp2;
-				upY /= tmp2;
-				upZ /= tmp2;
+				upX /= upLength;
+				upY /= upLength;
+				upZ /= upLength;
 			}
 
 			CrossProd(forward[0],forward[1],forward[2],upX,upY,upZ,side);	
-			float tmp3 = (float)Math.Sqrt(side[0]*side[0] + side[1]*side[1] + side[2]*side[2]);
-			if (tmp3 != 0)
+			float sideLength = (float)Math.Sqrt(side[0]*side[0] + side[1]*side[1] + side[2]*side[2]);
+			if (sideLength != 0)
 			{
-				side[0] = side[0]/ tmp3;
-				side[1] = side[1]/ tmp3;
-				side[2] = side[2]/ tmp3;
+				side[0] = side[0]/ sideLength;
+				side[1] = side[1]/ sideLength;
+				side[2] = side[2]/ sideLength;
 			}
 			CrossProd(side[0],side[1],side[2],forward[0],forward[1],forward[2],up);
 	

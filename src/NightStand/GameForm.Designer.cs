@@ -1268,30 +1268,30 @@ namespace NightStand
             #region Calculations
 
             #region DigitCoords
-            int DigitTemp = 120 / VGAMultiplier,
-                DigitTemp2 = 128 / VGAMultiplier;
-            DigitCoords = new float[] {-DigitTemp, -DigitTemp2, DigitTemp, -DigitTemp2,
-                                        -DigitTemp, DigitTemp2, DigitTemp, DigitTemp2};
+            int DigitHalfWidth = 120 / VGAMultiplier,
+                DigitHalfHeight = 128 / VGAMultiplier;
+            DigitCoords = new float[] {-DigitHalfWidth, -DigitHalfHeight, DigitHalfWidth, -DigitHalfHeight,
+                                        -DigitHalfWidth, DigitHalfHeight, DigitHalfWidth, DigitHalfHeight};
             #endregion
 
             #region AMPMCoords
-            int AMPMTemp1 = 16 / VGAMultiplier,
-                AMPMTemp2 = 16 / VGAMultiplier;
-            AMPMCoords = new float[] {-AMPMTemp1, -AMPMTemp2, +AMPMTemp1, -AMPMTemp2,
-                                        -AMPMTemp1, +AMPMTemp2, +AMPMTemp1, +AMPMTemp2};
+            int AMPMHalfWidth = 16 / VGAMultiplier,
+                AMPMHalfHeight = 16 / VGAMultiplier;
+            AMPMCoords = new float[] {-AMPMHalfWidth, -AMPMHalfHeight, +AMPMHalfWidth, -AMPMHalfHeight,
+                                        -AMPMHalfWidth, +AMPMHalfHeight, +AMPMHalfWidth, +AMPMHalfHeight};
             #endregion
 
             #region MenuCoords
-            int MenuTemp = 32 / VGAMultiplier;
-            MenuCoords = new float[] {-MenuTemp, -MenuTemp, MenuTemp, -MenuTemp,
-                                        -MenuTemp, MenuTemp, MenuTemp, MenuTemp};
+            int MenuHalfSize = 32 / VGAMultiplier;
+            MenuCoords = new float[] {-MenuHalfSize, -MenuHalfSize, MenuHalfSize, -MenuHalfSize,
+                                        -MenuHalfSize, MenuHalfSize, MenuHalfSize, MenuHalfSize};
             #endregion
 
             #region SnoozeCoords
-            int SnoozeTemp1 = 64 / VGAMultiplier,
-                SnoozeTemp2 = 128 / VGAMultiplier;
-            SnoozeCoords = new float[] {-SnoozeTemp1, -SnoozeTemp2, SnoozeTemp1, -SnoozeTemp2,
-                                        -SnoozeTemp1, SnoozeTemp2, SnoozeTemp1, SnoozeTemp2};
+            int SnoozeHalfWidth = 64 / VGAMultiplier,
+                SnoozeHalfHeight = 128 / VGAMultiplier;
+            SnoozeCoords = new float[] {-SnoozeHalfWidth, -SnoozeHalfHeight, SnoozeHalfWidth, -SnoozeHalfHeight,
+                                        -SnoozeHalfWidth, SnoozeHalfHeight, SnoozeHalfWidth, SnoozeHalfHeight};
             #endregion
 
             #endregion
@@ -1469,11 +1469,11 @@ namespace NightStand
         /// <summary>
         /// method to set the orientation 
         /// </summary>
-        public static void ChangeToLandscape(int Value)
+        public static void ChangeToLandscape(int angle)
         {
             try
             {
-                switch (Value)
+                switch (angle)
                 {
                     case 0:
                         Microsoft.WindowsCE.Forms.SystemSettings.ScreenOrientation = Microsoft.WindowsCE.Forms.ScreenOrientation.Angle0;
@@ -1490,7 +1490,7 @@ namespace NightStand
                     default:
                         break;
                 }
-                Microsoft.Win32.Registry.SetValue("HKEY_LOCAL_MACHINE\\System\\GDI\\ROTATION", "Angle", Value, Microsoft.Win32.RegistryValueKind.DWord);
+                Microsoft.Win32.Registry.SetValue("HKEY_LOCAL_MACHINE\\System\\GDI\\ROTATION", "Angle", angle, Microsoft.Win32.RegistryValueKind.DWord);
             }
             catch
             {
