@@ -165,7 +165,7 @@ namespace NightStand
         public static void FullscreenOn(Form parent)
         {
             parent.WindowState = FormWindowState.Maximized;
-            IntPtr hWnd = FindWindow(null, parent.Text.ToString());
+            IntPtr hWnd = FindWindow(null, parent.Text);
             if (hWnd != IntPtr.Zero)
             {
                 SetSipButton(false);
@@ -173,7 +173,7 @@ namespace NightStand
                 IntPtr hTWnd = FindWindow("HHTaskBar", null);
                 if (hTWnd != IntPtr.Zero)
                 {
-                    ShowWindow(hTWnd, 0);
+                    ShowWindow(hTWnd, SW_HIDE);
                     EnableWindow(hTWnd, false);
                 }
 
@@ -185,7 +185,7 @@ namespace NightStand
 
         public static void FullscreenOff(Form parent)
         {
-            IntPtr hWnd = FindWindow(null, parent.Text.ToString());
+            IntPtr hWnd = FindWindow(null, parent.Text);
             if (hWnd != IntPtr.Zero)
             {
                 SetSipButton(true);
@@ -193,7 +193,7 @@ namespace NightStand
                 IntPtr hTWnd = FindWindow("HHTaskBar", null);
                 if (hTWnd != IntPtr.Zero)
                 {
-                    ShowWindow(hTWnd, 5);
+                    ShowWindow(hTWnd, SW_SHOW);
                     EnableWindow(hTWnd, true);
                 }
                 SHFullScreen(hWnd, SHFS_SHOWTASKBAR | SHFS_SHOWSIPBUTTON | SHFS_SHOWSTARTICON);
@@ -210,13 +210,13 @@ namespace NightStand
                 {
                     form.WindowState = FormWindowState.Maximized;
                     SHFullScreen(form.Handle, SHFS_HIDETASKBAR | SHFS_HIDESIPBUTTON | SHFS_HIDESTARTICON);
-                    ShowWindow(hTWnd, 0);
+                    ShowWindow(hTWnd, SW_HIDE);
                     EnableWindow(hTWnd, false);
                 }
                 else
                 {
                     SHFullScreen(form.Handle, SHFS_SHOWTASKBAR | SHFS_SHOWSIPBUTTON | SHFS_SHOWSTARTICON);
-                    ShowWindow(hTWnd, 5);
+                    ShowWindow(hTWnd, SW_SHOW);
                     EnableWindow(hTWnd, true);
                     form.WindowState = FormWindowState.Normal;
                 }
@@ -277,7 +277,7 @@ namespace NightStand
             IntPtr argStr = Marshal.StringToBSTR(arguments);
             trigger.lpszApplication = apcStr;
             trigger.lpszArguments = argStr;
-            trigger.stStartTime = SystemTime.FromDateTime2(start);
+            trigger.stStartTime = SystemTime.FromDateTimeFields(start);
             CeSetUserNotificationExNoType(IntPtr.Zero, ref trigger, IntPtr.Zero);
             Marshal.FreeBSTR(apcStr);
             Marshal.FreeBSTR(argStr);
@@ -285,33 +285,33 @@ namespace NightStand
 
         public static DateTime GetAlarmTime(string application)
         {
-            IntPtr[] builder = new IntPtr[100];
+            IntPtr[] handles = new IntPtr[100];
             int size = 0;
 
-            CeGetUserNotificationHandles(builder, builder.Length, out size);
+            CeGetUserNotificationHandles(handles, handles.Length, out size);
 
-            if (size > builder.Length)
+            if (size > handles.Length)
             {
-                builder = new IntPtr[size];
-                CeGetUserNotificationHandles(builder, builder.Length, out size);
+                handles = new IntPtr[size];
+                CeGetUserNotificationHandles(handles, handles.Length, out size);
             }
 
             for (int index = 0; index < size; index++)
             {
-                IntPtr testBuffer = IntPtr.Zero;
-                IntPtr cur = builder[index];
+                IntPtr buffer = IntPtr.Zero;
+                IntPtr cur = handles[index];
                 int bufferSize = 0;
 
-                CeGetUserNotification(cur, 0, out bufferSize, testBuffer);
+                CeGetUserNotification(cur, 0, out bufferSize, buffer);
 
-                testBuffer = Marshal.AllocHGlobal(bufferSize);
+                buffer = Marshal.AllocHGlobal(bufferSize);
 
-                CeGetUserNotification(cur, bufferSize, out bufferSize, testBuffer);
+                CeGetUserNotification(cur, bufferSize, out bufferSize, buffer);
 
                 UserNotificationInfoHeader header = new UserNotificationInfoHeader();
                 UserNotificationTrigger trigger = new UserNotificationTrigger();
 
-                header = (UserNotificationInfoHeader)Marshal.PtrToStructure(testBuffer,
+                header = (UserNotificationInfoHeader)Marshal.PtrToStructure(buffer,
                     typeof(UserNotificationInfoHeader));
 
                 trigger = (UserNotificationTrigger)Marshal.PtrToStructure(header.pcent,
@@ -319,7 +319,7 @@ namespace NightStand
 
                 string app = Marshal.PtrToStringUni(trigger.lpszApplication);
 
-                Marshal.FreeHGlobal(testBuffer);
+                Marshal.FreeHGlobal(buffer);
 
                 if (app != null)
                 {
@@ -334,28 +334,28 @@ namespace NightStand
 
         private static IntPtr FindApplicationNotification(string application)
         {
-            IntPtr[] builder = new IntPtr[100];
+            IntPtr[] handles = new IntPtr[100];
             int size = 0;
 
-            CeGetUserNotificationHandles(builder, builder.Length, out size);
+            CeGetUserNotificationHandles(handles, handles.Length, out size);
 
-            if (size > builder.Length)
+            if (size > handles.Length)
             {
-                builder = new IntPtr[size];
-                CeGetUserNotificationHandles(builder, builder.Length, out size);
+                handles = new IntPtr[size];
+                CeGetUserNotificationHandles(handles, handles.Length, out size);
             }
 
             for (int index = 0; index < size; index++)
             {
-                IntPtr testBuffer = IntPtr.Zero;
-                IntPtr cur = builder[index];
+                IntPtr buffer = IntPtr.Zero;
+                IntPtr cur = handles[index];
                 int bufferSize = 0;
 
-                CeGetUserNotification(cur, 0, out bufferSize, testBuffer);
+                CeGetUserNotification(cur, 0, out bufferSize, buffer);
 
-                testBuffer = Marshal.AllocHGlobal(bufferSize);
+                buffer = Marshal.AllocHGlobal(bufferSize);
 
-                CeGetUserNotification(cur, bufferSize, out bufferSize, testBuffer);
+                CeGetUserNotification(cur, bufferSize, out bufferSize, buffer);
 
                 UserNotificationInfoHeader header = new UserNotificationInfoHeader();
                 UserNotificationTrigger trigger = new UserNotificationTrigger();
@@ -363,7 +363,7 @@ namespace NightStand
                 try
                 {
 
-                    header = (UserNotificationInfoHeader)Marshal.PtrToStructure(testBuffer,
+                    header = (UserNotificationInfoHeader)Marshal.PtrToStructure(buffer,
                         typeof(UserNotificationInfoHeader));
 
                     trigger = (UserNotificationTrigger)Marshal.PtrToStructure(header.pcent,
@@ -373,7 +373,7 @@ namespace NightStand
 
                 string app = Marshal.PtrToStringUni(trigger.lpszApplication);
 
-                Marshal.FreeHGlobal(testBuffer);
+                Marshal.FreeHGlobal(buffer);
 
                 if (app != null)
                 {
@@ -427,13 +427,11 @@ namespace NightStand
 
             public static DateTime ToDateTime(SystemTime time)
             {
-                DateTime ret  = new DateTime(time.wYear, time.wMonth, time.wDay,
+                return new DateTime(time.wYear, time.wMonth, time.wDay,
                     time.wHour, time.wMinute, time.wSecond, time.wMilliseconds);
-
-                return ret;
             }
 
-            public static SystemTime FromDateTime2(DateTime dateTime)
+            public static SystemTime FromDateTimeFields(DateTime dateTime)
             {
                 SystemTime systemTime = new SystemTime();
                 systemTime.wYear = (ushort)dateTime.Year;

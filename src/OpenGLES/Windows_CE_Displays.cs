@@ -21,7 +21,7 @@ namespace OpenGLES
 	unsafe public struct EGLDisplay
 	{
 		internal IntPtr Pointer;
-		static public readonly EGLDisplay Null = new EGLDisplay {Pointer = (IntPtr)0 };
+		static public readonly EGLDisplay Null = new EGLDisplay {Pointer = IntPtr.Zero };
 	};
 
 	unsafe public struct EGLConfig
